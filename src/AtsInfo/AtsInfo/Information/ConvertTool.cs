@@ -381,39 +381,39 @@ namespace Ats
 			if (val.Length == 0)
 				return 0L;
 
-			long velocity = 0;
+			long value = 0;
 			int sign = 0;
-			int noti;
+			int i;
 
-			for (noti = 0; noti < val.Length; noti++)
+			for (i = 0; i < val.Length; i++)
 			{
-				if ((val[noti] >= '0') && (val[noti] <= '9'))     // 数値
+				if ((val[i] >= '0') && (val[i] <= '9'))     // 数値
 				{
 					if (sign == 0)
 						sign = 1;
 
-					velocity *= 10;
-					velocity += (val[noti] - '0');
+					value *= 10;
+					value += (val[i] - '0');
 				}
-				else if (val[noti] == '-')    // マイナス符号
+				else if (val[i] == '-')    // マイナス符号
 				{
 					if (sign != 0)
 						break;
 					else
 						sign = -1;
 				}
-				else if (val[noti] == '+')    // プラス符号
+				else if (val[i] == '+')    // プラス符号
 				{
 					if (sign != 0)
 						break;
 					else
 						sign = 1;
 				}
-				else if (val[noti] == ',')    // コンマは無視    1,000,000.0202
+				else if (val[i] == ',')    // コンマは無視    1,000,000.0202
 				{
 					continue;
 				}
-				else if ((val[noti] == ' ') || (val[noti] == '\t')) // ' ' '\t'は無視  -1 000.00 = -1000
+				else if ((val[i] == ' ') || (val[i] == '\t')) // ' ' '\t'は無視  -1 000.00 = -1000
 				{
 					continue;
 				}
@@ -424,9 +424,9 @@ namespace Ats
 			}
 
 			if (sign < 0)
-				velocity *= (-1);
+				value *= (-1);
 
-			return velocity;
+			return value;
 		}
 		#endregion
 		#endregion
