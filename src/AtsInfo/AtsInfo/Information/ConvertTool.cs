@@ -261,8 +261,8 @@ namespace Ats
 		{
 			string v = "";
 			bool isPeriod = false;
-			bool isEffectDouble = false;    // 指数表記
-			int effectDoubleSign = 0;      // 指数表記の符号
+			bool isExponent = false;    // 指数表記
+			int exponentSign = 0;      // 指数表記の符号
 			int doubleSign = 0;    // doubleの符号
 			int i;
 
@@ -274,12 +274,12 @@ namespace Ats
 				}
 				else if (val[i] == '-')  // マイナス符号
 				{
-					if (isEffectDouble)
+					if (isExponent)
 					{ // 指数表記
-						if (effectDoubleSign != 0)
+						if (exponentSign != 0)
 							break;
 						else
-							effectDoubleSign = -1;
+							exponentSign = -1;
 					}
 					else
 					{ // 通常
@@ -292,12 +292,12 @@ namespace Ats
 				}
 				else if (val[i] == '+')  // プラス符号
 				{
-					if (isEffectDouble)
+					if (isExponent)
 					{ // 指数表記
-						if (effectDoubleSign != 0)
+						if (exponentSign != 0)
 							break;
 						else
-							effectDoubleSign = 1;
+							exponentSign = 1;
 					}
 					else
 					{ // 通常
@@ -310,16 +310,16 @@ namespace Ats
 				}
 				else if ((val[i] == 'e') || (val[i] == 'E'))
 				{ // 指数表記
-					if (isEffectDouble)
+					if (isExponent)
 						break;
 					else
-						isEffectDouble = true;
+						isExponent = true;
 
 					v += val[i];
 				}
 				else if (val[i] == '.') // 小数点
 				{
-					if (isEffectDouble)
+					if (isExponent)
 						break;
 					if (isPeriod)
 						break;
