@@ -131,33 +131,33 @@ namespace Ats
 		/// <returns>変換されたBoolean型の値</returns>
 		public static bool ToBoolean(object val)
 		{
-			Type valTyepe = val.GetType();
+			Type valType = val.GetType();
 
-			if (valTyepe == typeof(bool))
+			if (valType == typeof(bool))
 				return (bool)val;
-			else if (valTyepe == typeof(byte))
+			else if (valType == typeof(byte))
 				return (byte)val != 0;
-			else if (valTyepe == typeof(sbyte))
+			else if (valType == typeof(sbyte))
 				return (sbyte)val != 0;
-			else if (valTyepe == typeof(char))
+			else if (valType == typeof(char))
 				return (char)val != (char)0;
-			else if (valTyepe == typeof(short))
+			else if (valType == typeof(short))
 				return (short)val != 0;
-			else if (valTyepe == typeof(ushort))
+			else if (valType == typeof(ushort))
 				return (ushort)val != 0;
-			else if (valTyepe == typeof(int))
+			else if (valType == typeof(int))
 				return (int)val != 0;
-			else if (valTyepe == typeof(uint))
+			else if (valType == typeof(uint))
 				return (uint)val != 0;
-			else if (valTyepe == typeof(long))
+			else if (valType == typeof(long))
 				return (long)val != 0;
-			else if (valTyepe == typeof(ulong))
+			else if (valType == typeof(ulong))
 				return (ulong)val != 0;
-			else if (valTyepe == typeof(float))
+			else if (valType == typeof(float))
 				return (float)val != 0;
-			else if (valTyepe == typeof(double))
+			else if (valType == typeof(double))
 				return (double)val != 0;
-			else if (valTyepe == typeof(string))
+			else if (valType == typeof(string))
 				return(string.Compare((string)val, "TRUE", true) == 0);
 			else
 				return false;
